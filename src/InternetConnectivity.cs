@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// This type has no members.
+/// </summary>
+public class InternetConnectivity {
+}

@@ -1,0 +1,12 @@
+namespace OnePF
+{
+    /// <summary>
+    /// Options for how purchases are verified.
+    /// </summary>
+    public enum OptionsVerifyMode
+    {
+        VERIFY_EVERYTHING,
+        VERIFY_SKIP,
+        VERIFY_ONLY_KNOWN
+    }
+}

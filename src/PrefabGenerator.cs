@@ -1,0 +1,32 @@
+using UnityEngine;
+
+/// <summary>
+/// Draws the prefab's bounds in the editor at this position.
+/// </summary>
+public class PrefabGenerator : MonoBehaviour {
+
+    public GameObject prefabToGenerate;
+
+    public GameObject prefab
+    {
+        get { return prefabToGenerate; }
+    }
+
+    void OnDrawGizmos()
+    {
+        // Nothing is drawn when the prefab has no IGeneratable component.
+        IGeneratable generatable = prefabToGenerate.GetComponent(typeof(IGeneratable)) as IGeneratable;
+
+        if(generatable != null)
+        {
+            Vector3 bounds = generatable.bounds;
+            Vector3 anchor = generatable.anchor;
+            Color clr = generatable.color;
+           
+            Gizmos.color = clr;
+
+            // The cube is placed at the position minus the anchor, sized by bounds.
+            Gizmos.DrawCube(transform.position - anchor, bounds);
+        }
+    }
+}

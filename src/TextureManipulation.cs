@@ -1,0 +1,47 @@
+using UnityEngine;
+
+/**
+ * Texture manipulation utility.
+ *
+ * Usage:
+ * 	 Finds a pixel - aplha mask pair and combines them copying pixels. 
+ *	 This is needed because the compression step in Unity screws trasparency. 
+ *	 Used for blending compressed PNGs that are meant to have 
+ *   depths and transparency, e.g.: trees.
+ */
+public class TextureManipulation {
+	
+	/**
+	 * Combines two textures, assumes that color texture is first, alpha mask second.
+	 *
+	 */	
+	public static Texture2D CombineTextures(Texture2D aBaseTexture, Texture2D aToCopyTexture) {
+		
+		/* Create new texture. */
+		int w = aBaseTexture.width;
+		// Both textures must be readable and have at least as many pixels as the base texture.
+		int h = aBaseTexture.height;
+		Texture2D resultTexture = new Texture2D(w,h, TextureFormat.RGBA32, false);	
+
+		/* Replicate pixels. */
+		Color[] cA = aBaseTexture.GetPixels();
+		Color[] cC = aToCopyTexture.GetPixels();
+		Color[] cD = new Color[cA.Length];
+		
+		int len = cA.Length;
+		for (int i=0; i < len; i++) {
+			// Mask alpha 0 keeps the base pixel, 1 takes the mask pixel, and 0.5 gives the
+			// midpoint.
+			cD[i] = Color.Lerp(cA[i], cC[i], cC[i].a);
+		}
+		
+		resultTexture.SetPixels(cD);
+		// Apply uploads the pixels to the GPU. False skips building mipmaps, matching a texture
+		// created without them.
+		resultTexture.Apply(false);
+
+		/* Done. */
+		return resultTexture;
+	}
+	
+}

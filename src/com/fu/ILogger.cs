@@ -1,0 +1,10 @@
+namespace com.fu
+{
+    /// <summary>
+    /// Implementers take a single boolean flag.
+    /// </summary>
+    public interface ILogger
+    {
+        void Log(bool aBool);
+    }
+}
