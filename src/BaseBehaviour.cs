@@ -1,11 +1,6 @@
 using System.Collections;
 using UnityEngine;
 
-
-public interface IDestroyable
-{
-		void DestroyObject();
-}
 /// <summary>
 /// Forwards Unity's Awake and Start to overridable hooks.
 /// </summary>

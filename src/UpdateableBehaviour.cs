@@ -1,15 +1,6 @@
 using UnityEngine;
 
 
-public interface IUpdateable : IDestroyable
-{
-	void Enter ();
-	void Execute (int aStep);
-	void OnUpdate ();
-	void OnLateUpdate ();
-	void Exit ();
-}
-
 /// <summary>
 /// MonoBehaviour implementation of IUpdateable; Execute, OnUpdate, OnLateUpdate and LateExecute are
 /// empty hooks.
