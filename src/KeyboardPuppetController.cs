@@ -27,6 +27,8 @@ public class KeyboardPuppetController : PuppetController
 
     void ResetKeyCommandList()
     {
+        mKeyboardCommandList = new ArrayList();
+        mReducedKeyboardCommandList = new ArrayList();
     }
 
 

@@ -119,7 +119,7 @@ public class Puppet:UpdateableBehaviour{
 
     public virtual void Animate(string aAnimationName, float aCrossFadeTime)
     {
-
+        GetComponent<Animation>().CrossFade(aAnimationName, aCrossFadeTime);
     }
 
 	public virtual void Rewind()

@@ -93,6 +93,7 @@ public class PuppetState:UpdateableState{
 
 	public virtual void GenerateStateLength()
 	{
+		mStateAnimationLength = GetAnimationLength(mStateAnimationName);
 	}
 
     public virtual int GetAnimationLength(string aAnimation)

@@ -9,7 +9,7 @@ public class SingleMovePuppetController : PuppetController
 
     public string theMove;
 
-    void Execute()
+    public override void Execute(int aStep)
     {
 
         // Random.Range with ints excludes 100, so only 99 passes.
