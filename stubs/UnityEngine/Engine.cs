@@ -141,13 +141,13 @@ namespace UnityEngine
     {
     }
 
+    /// <summary>
+    /// Nothing here runs coroutines, so the wait is only made.
+    /// </summary>
     public class WaitForSeconds
     {
-        public readonly float seconds;
-
         public WaitForSeconds(float aSeconds)
         {
-            seconds = aSeconds;
         }
     }
 }
