@@ -64,9 +64,7 @@ namespace UnityEngine
     {
         OSXEditor,
         OSXPlayer,
-        WindowsPlayer,
         IPhonePlayer,
-        Android,
         LinuxPlayer
     }
 
