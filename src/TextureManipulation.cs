@@ -30,9 +30,8 @@ public class TextureManipulation {
 		
 		int len = cA.Length;
 		for (int i=0; i < len; i++) {
-			// Mask alpha 0 keeps the base pixel, 1 takes the mask pixel, and 0.5 gives the
-			// midpoint.
-			cD[i] = Color.Lerp(cA[i], cC[i], cC[i].a);
+			// The base pixel's color takes the mask pixel's alpha.
+			cD[i] = new Color(cA[i].r, cA[i].g, cA[i].b, cC[i].a);
 		}
 		
 		resultTexture.SetPixels(cD);

@@ -23,21 +23,17 @@ public class HelperTests
     }
 
     [Fact]
-    public void CombineTexturesBlendsByTheMaskAlpha()
+    public void CombineTexturesKeepsTheBaseColorWithTheMaskAlpha()
     {
-        Texture2D baseTexture = new Texture2D(3, 1, TextureFormat.RGBA32, false);
-        baseTexture.SetPixels(new[] { new Color(0.2f, 0.4f, 0.6f, 1), new Color(0.2f, 0.4f, 0.6f, 1), new Color(0.2f, 0.4f, 0.6f, 1) });
-        Texture2D mask = new Texture2D(3, 1, TextureFormat.RGBA32, false);
-        mask.SetPixels(new[] { new Color(1, 0, 0, 0), new Color(1, 0, 0, 1), new Color(1, 0, 0, 0.5f) });
+        Texture2D baseTexture = new Texture2D(2, 1, TextureFormat.RGBA32, false);
+        baseTexture.SetPixels(new[] { new Color(0.2f, 0.4f, 0.6f, 1), new Color(0.2f, 0.4f, 0.6f, 1) });
+        Texture2D mask = new Texture2D(2, 1, TextureFormat.RGBA32, false);
+        mask.SetPixels(new[] { new Color(1, 0, 0, 0), new Color(1, 0, 0, 0.5f) });
 
         Color[] result = TextureManipulation.CombineTextures(baseTexture, mask).GetPixels();
 
-        Assert.Equal(new Color(0.2f, 0.4f, 0.6f, 1), result[0]);
-        Assert.Equal(new Color(1, 0, 0, 1), result[1]);
-        Assert.Equal(0.6f, result[2].r, 5);
-        Assert.Equal(0.2f, result[2].g, 5);
-        Assert.Equal(0.3f, result[2].b, 5);
-        Assert.Equal(0.75f, result[2].a, 5);
+        Assert.Equal(new Color(0.2f, 0.4f, 0.6f, 0), result[0]);
+        Assert.Equal(new Color(0.2f, 0.4f, 0.6f, 0.5f), result[1]);
     }
 
     [Fact]

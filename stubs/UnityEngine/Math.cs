@@ -100,16 +100,6 @@ namespace UnityEngine
         {
             get { return new Color(1, 1, 1, 1); }
         }
-
-        /// <summary>
-        /// t is clamped to 0..1.
-        /// </summary>
-        public static Color Lerp(Color aFrom, Color aTo, float t)
-        {
-            t = Math.Clamp(t, 0, 1);
-            return new Color(aFrom.r + (aTo.r - aFrom.r) * t, aFrom.g + (aTo.g - aFrom.g) * t,
-                aFrom.b + (aTo.b - aFrom.b) * t, aFrom.a + (aTo.a - aFrom.a) * t);
-        }
     }
 
     public static class Mathf
