@@ -13,12 +13,13 @@ public class FramesPerSecondDisplay : MonoBehaviour {
 		accum += Time.timeScale/Time.deltaTime;
 		++frames;
 		
-		// The text refreshes every 30 frames. accum and frames are never reset, so the figure
-		// averages every frame since start.
+		// The text refreshes every 30 frames with the average over those frames.
 		if( frames % 30 == 0 ) {
 			// Until the first refresh, fps holds its initial 99.
 			fps = accum/frames;
 			GetComponent<GUIText>().text = "fps: "+fps;
+			accum = 0.0f;
+			frames = 0;
 		}
 	}
 }

@@ -14,7 +14,8 @@ public class PrefabGenerator : MonoBehaviour {
 
     void OnDrawGizmos()
     {
-        // Nothing is drawn when the prefab has no IGeneratable component.
+        // Nothing is drawn when no prefab is assigned or it has no IGeneratable component.
+        if(prefabToGenerate == null) return;
         IGeneratable generatable = prefabToGenerate.GetComponent(typeof(IGeneratable)) as IGeneratable;
 
         if(generatable != null)
