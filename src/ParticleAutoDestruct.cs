@@ -9,6 +9,6 @@ public class ParticleAutoDestruct : MonoBehaviour
     void Awake()
     {
         // Destroys slightly before the full duration.
-        Destroy(gameObject, (float)GetComponent<ParticleSystem>().duration - .01f);
+        Destroy(gameObject, GetComponent<ParticleSystem>().duration - .01f);
     }
 }

@@ -136,7 +136,7 @@ public class Puppet:UpdateableBehaviour{
 
 		// Fractional steps let speed scale the state clock; at 0.5 the floored step advances every
 		// second tick.
-		mStateSteps += 1 * mAnimationSpeed;
+		mStateSteps += mAnimationSpeed;
 		mStateController.Execute (Mathf.FloorToInt (mStateSteps));
 
 	}
