@@ -97,8 +97,7 @@ public class ActionsController : ScriptableController
 
         for (int i = count; i >= 0; i--)
         {
-            UpdateableAction action = mActions[i];
-            RemoveAction(action);
+            RemoveAction(mActions[i]);
         }
         // Replaces the list after every action has had Exit, so actions added during an Exit
         // callback are dropped.

@@ -19,8 +19,7 @@ public class GuiTextColor : MonoBehaviour {
 	/// </summary>
 	public void SetTextColor(Color c) {
 	
-		GUIText g = GetComponent<GUIText>();
-		g.material.color = c;
+		GetComponent<GUIText>().material.color = c;
 	}
 
 }

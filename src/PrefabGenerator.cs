@@ -20,14 +20,10 @@ public class PrefabGenerator : MonoBehaviour {
 
         if(generatable != null)
         {
-            Vector3 bounds = generatable.bounds;
-            Vector3 anchor = generatable.anchor;
-            Color clr = generatable.color;
-           
-            Gizmos.color = clr;
+            Gizmos.color = generatable.color;
 
             // The cube is placed at the position minus the anchor, sized by bounds.
-            Gizmos.DrawCube(transform.position - anchor, bounds);
+            Gizmos.DrawCube(transform.position - generatable.anchor, generatable.bounds);
         }
     }
 }

@@ -49,17 +49,7 @@ public
     {
      set 
         {
-        
-            float width = value.width;
-            float height = value.height;
-            float x = value.x;
-            float y = value.y;
-
-            float newY = Screen.height - y-height;
-
-            float newX = x;
-
-            mRect = new Rect(newX, newY, width, height);
+            mRect = new Rect(value.x, Screen.height - value.y - value.height, value.width, value.height);
         }
 
      get{return mRect;}
@@ -188,9 +178,7 @@ public
 
                 aSwipeTouch.OnEnded(t);
 
-                Vector2 totalDistance;
-
-                totalDistance = aSwipeTouch.totalDistance;
+                Vector2 totalDistance = aSwipeTouch.totalDistance;
 
                 // Shorter than the threshold means no swipe: a tap if released inside the rect,
                 // otherwise release-outside.

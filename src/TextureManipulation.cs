@@ -28,8 +28,7 @@ public class TextureManipulation {
 		Color[] cC = aToCopyTexture.GetPixels();
 		Color[] cD = new Color[cA.Length];
 		
-		int len = cA.Length;
-		for (int i=0; i < len; i++) {
+		for (int i=0; i < cA.Length; i++) {
 			// The base pixel's color takes the mask pixel's alpha.
 			cD[i] = new Color(cA[i].r, cA[i].g, cA[i].b, cC[i].a);
 		}
