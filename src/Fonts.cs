@@ -41,17 +41,17 @@ public class Fonts {
 		string resource = "Fonts/"+aFontName+"@"+aSize+"@"+aResolution;
 
 		// get asset object
-		GameObject 	go1 = ResourceLoader.GETPREFAB(resource);
+		GameObject 	prefab = ResourceLoader.GETPREFAB(resource);
 		// GUIText positions are in viewport coordinates, so (0.5, 0.5) is the middle of the
 		// screen.
-		GameObject 	go2 = (GameObject)GameObject.Instantiate(go1, new Vector3(0.5f, 0.5f, 0f), Quaternion.identity);
+		GameObject 	textBlock = (GameObject)GameObject.Instantiate(prefab, new Vector3(0.5f, 0.5f, 0f), Quaternion.identity);
 
-		GUIText 	gt	= go2.GetComponent<GUIText>();
-		gt.anchor 			= aAnchor;
-		gt.alignment 		= aJustification;
+		GUIText 	guiText	= textBlock.GetComponent<GUIText>();
+		guiText.anchor 			= aAnchor;
+		guiText.alignment 		= aJustification;
 		// The colour is set on the GUIText material, which other texts may share.
-		gt.material.color 	= aColor;
-		return go2;
+		guiText.material.color 	= aColor;
+		return textBlock;
 	}
 
 }

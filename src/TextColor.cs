@@ -17,9 +17,9 @@ public class TextColor : MonoBehaviour {
 	public void SetTextColor(Color c) {
 	
 		// Requires a TextMesh and a Renderer on the same object.
-		TextMesh g = GetComponent<TextMesh>();
+		TextMesh textMesh = GetComponent<TextMesh>();
 		// Setting Renderer.material gives this object its own material copy.
-		g.gameObject.GetComponent<Renderer>().material.color = c;
+		textMesh.gameObject.GetComponent<Renderer>().material.color = c;
 	}
 
 }

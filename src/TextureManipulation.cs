@@ -24,16 +24,16 @@ public class TextureManipulation {
 		Texture2D resultTexture = new Texture2D(w,h, TextureFormat.RGBA32, false);	
 
 		/* Replicate pixels. */
-		Color[] cA = aBaseTexture.GetPixels();
-		Color[] cC = aToCopyTexture.GetPixels();
-		Color[] cD = new Color[cA.Length];
+		Color[] baseColors = aBaseTexture.GetPixels();
+		Color[] maskColors = aToCopyTexture.GetPixels();
+		Color[] resultColors = new Color[baseColors.Length];
 		
-		for (int i=0; i < cA.Length; i++) {
+		for (int i=0; i < baseColors.Length; i++) {
 			// The base pixel's color takes the mask pixel's alpha.
-			cD[i] = new Color(cA[i].r, cA[i].g, cA[i].b, cC[i].a);
+			resultColors[i] = new Color(baseColors[i].r, baseColors[i].g, baseColors[i].b, maskColors[i].a);
 		}
 		
-		resultTexture.SetPixels(cD);
+		resultTexture.SetPixels(resultColors);
 		// Apply uploads the pixels to the GPU. False skips building mipmaps, matching a texture
 		// created without them.
 		resultTexture.Apply(false);

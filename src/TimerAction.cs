@@ -35,15 +35,15 @@ public class TimerAction : UpdateableAction
 
 		public static TimerAction Create (int aTime)
 		{
-				TimerAction ca = ScriptableObject.CreateInstance<TimerAction> ();
-				ca.Constructor (new Hashtable () {
+				TimerAction timerAction = ScriptableObject.CreateInstance<TimerAction> ();
+				timerAction.Constructor (new Hashtable () {
 			{"time",aTime}
 	});
 
 				// Relies on ActionsController.INSTANCE, which Controller sets in its Start.
-				ActionsController.INSTANCE.AddAction (ca);
+				ActionsController.INSTANCE.AddAction (timerAction);
 
-				return ca;
+				return timerAction;
 		}
 
 }
