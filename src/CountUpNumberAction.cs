@@ -104,11 +104,11 @@ public class CountUpNumberAction : UpdateableAction
 	/// Another count-up on the same GUIText counts as a copy; this one's text then jumps straight
 	/// to its end value.
 	/// </summary>
-	public override bool RemoveActionCopies (UpdateableAction ba)
+	public override bool RemoveActionCopies (UpdateableAction aAction)
 	{
-		if(ba as CountUpNumberAction)
+		if(aAction as CountUpNumberAction)
 		{
-			if((ba as CountUpNumberAction).typingGuiText == mGuiText)
+			if((aAction as CountUpNumberAction).typingGuiText == mGuiText)
 			{
 				mGuiText.text = mNumberToEndAt + string.Empty;
 				

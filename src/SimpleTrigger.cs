@@ -12,7 +12,7 @@ public class SimpleTrigger : UpdateableCollider
 	/// contact data.
 	/// </summary>
 	public delegate void TriggerDelegate (Collider aCollider, SimpleTrigger aTrigger);
-	public delegate void CollisionDelegate (Collision aCollider, SimpleTrigger aTrigger);
+	public delegate void CollisionDelegate (Collision aCollision, SimpleTrigger aTrigger);
 	
 	public event TriggerDelegate onTriggerEnter;
 	public event TriggerDelegate onTriggerExit;
@@ -26,28 +26,28 @@ public class SimpleTrigger : UpdateableCollider
 	/// <summary>
 	/// Subclasses overriding these hooks must call base, or the matching event is not raised.
 	/// </summary>
-	protected override void VOnTriggerEnter (Collider aCollision)
+	protected override void VOnTriggerEnter (Collider aCollider)
 	{
-		base.VOnTriggerEnter (aCollision);
+		base.VOnTriggerEnter (aCollider);
 		
 		if(onTriggerEnter != null)
-			onTriggerEnter(aCollision, this);	
+			onTriggerEnter(aCollider, this);	
 	}
 	
-	protected override void VOnTriggerExit (Collider aCollision)
+	protected override void VOnTriggerExit (Collider aCollider)
 	{
-		base.VOnTriggerExit (aCollision);
+		base.VOnTriggerExit (aCollider);
 		
 		if(onTriggerExit != null)
-			onTriggerExit(aCollision, this);	
+			onTriggerExit(aCollider, this);	
 	}
 	
-	protected override void VOnTriggerStay (Collider aCollision)
+	protected override void VOnTriggerStay (Collider aCollider)
 	{
-		base.VOnTriggerStay (aCollision);
+		base.VOnTriggerStay (aCollider);
 		
 		if(onTriggerStay != null)
-			onTriggerStay(aCollision, this);	
+			onTriggerStay(aCollider, this);	
 	}
 	
 	protected override void VOnCollisionEnter (Collision aCollision)

@@ -7,7 +7,7 @@ public class StateController:ScriptableController
 {
 
 
-    public delegate void StateChanged(IUpdateable lastState);
+    public delegate void StateChanged(IUpdateable aNewState);
 
     public event StateChanged onStateChange  ;
 

@@ -15,7 +15,7 @@ public class TouchableBehaviuor : UpdateableBehaviour
 		Drag,
 	}
 	
-	public delegate void TouchableDelegate (TouchableBehaviuor lastState);
+	public delegate void TouchableDelegate (TouchableBehaviuor aTouchable);
 	public event TouchableDelegate onInputDown;
 	public event TouchableDelegate onInputUp;
 	

@@ -18,7 +18,7 @@ public class UpdateableAction : UpdateableObject
 	/// <summary>
 	/// The default reports no copies; subclasses decide what counts as a duplicate.
 	/// </summary>
-	public virtual bool RemoveActionCopies(UpdateableAction ba)
+	public virtual bool RemoveActionCopies(UpdateableAction aAction)
 	{
 		return false;
 	}

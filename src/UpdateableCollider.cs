@@ -47,13 +47,13 @@ public class UpdateableCollider : UpdateableBehaviour
 	protected virtual void VOnCollisionExit (Collision aCollision)
 	{
 	}
-	protected virtual void VOnTriggerExit (Collider aCollision)
+	protected virtual void VOnTriggerExit (Collider aCollider)
 	{
 	}
-	protected virtual void VOnTriggerEnter (Collider aCollision)
+	protected virtual void VOnTriggerEnter (Collider aCollider)
 	{
 	}
-	protected virtual void VOnTriggerStay (Collider aCollision)
+	protected virtual void VOnTriggerStay (Collider aCollider)
 	{
 	}
 }
