@@ -63,7 +63,7 @@ public class CountUpNumberAction : UpdateableAction
 	{
 		base.Enter ();
 		
-		mGuiText.text = mCurrentNumber + string.Empty;
+		mGuiText.text = mCurrentNumber.ToString();
 	}
 	
 	public override void Execute (int aStep)
@@ -75,7 +75,7 @@ public class CountUpNumberAction : UpdateableAction
 		if(mCurrentNumber >= mNumberToEndAt)
 		{
 			mCurrentNumber = mNumberToEndAt;
-			mGuiText.text = mCurrentNumber + string.Empty;
+			mGuiText.text = mCurrentNumber.ToString();
 			
 			if(mCallbackMb)
 			{
@@ -96,7 +96,7 @@ public class CountUpNumberAction : UpdateableAction
 				mAudioSource.Play();
 			}
 			
-			mGuiText.text = mCurrentNumber + string.Empty;
+			mGuiText.text = mCurrentNumber.ToString();
 		}
 	}
 	
@@ -110,7 +110,7 @@ public class CountUpNumberAction : UpdateableAction
 		{
 			if((aAction as CountUpNumberAction).typingGuiText == mGuiText)
 			{
-				mGuiText.text = mNumberToEndAt + string.Empty;
+				mGuiText.text = mNumberToEndAt.ToString();
 				
 				return true;
 			}
