@@ -6,9 +6,7 @@ using System.Collections;
 /// Turns raw touches into press, tap, release-outside and four-way swipe events inside a screen
 /// rectangle.
 /// </summary>
-public 
- 
- class SwipeDetector:UpdateableObject
+public class SwipeDetector:UpdateableObject
 {
 
     public delegate void SwipeDelegate(SwipeTouch st);
